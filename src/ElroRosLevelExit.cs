@@ -19,9 +19,9 @@ namespace Celeste.Mod.ElroRo
 
         public static void Begin(On.Celeste.LevelExit.orig_Begin orig, LevelExit self)
         {
-            DynData<LevelExit> self_ = new DynData<LevelExit>(self);
-            LevelExit.Mode mode = self_.Get<LevelExit.Mode>("mode");
-            Session session = self_.Get<Session>("session");
+            DynData<LevelExit> selfData = new DynData<LevelExit>(self);
+            LevelExit.Mode mode = selfData.Get<LevelExit.Mode>("mode");
+            Session session = selfData.Get<Session>("session");
             orig.Invoke(self);
             if (mode == LevelExit.Mode.Completed && session.Area.ID == 2){
                 Audio.SetMusic("event:/ElroRo/complete_area_but_caramelldansen", true, true);
